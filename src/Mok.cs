@@ -1,0 +1,23 @@
+						
+
+namespace SamMok
+{
+    public class Mok
+    {
+        /// <summary>
+        /// Defaults to Black, the first enum member, until set.
+        /// </summary>
+        private Color Style;
+        public enum Color { Black, White };
+        public void SetColor(Color color)
+        {
+            this.Style = color;
+        }
+
+        public Color GetColor()
+        {
+            return this.Style;
+        }
+
+    }
+}
