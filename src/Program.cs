@@ -68,6 +68,12 @@ namespace SamMok
                 {
                     break;
                 }
+                // A full board with no line is a draw.
+                if (Array.IndexOf(board, null) < 0)
+                {
+                    Console.WriteLine("\n\n무승부입니다!\n");
+                    break;
+                }
 
                 color = (color == Mok.Color.Black ? Mok.Color.White : Mok.Color.Black);
                 Console.Clear();

@@ -48,6 +48,16 @@ namespace SamMok.Tests
             Assert.Contains("축하합니다.Black(이)가 이겼습니다!", output);
         }
 
+        [Fact]
+        public void FullBoardWithNoLineIsADraw()
+        {
+            // Ends as B W B / B W W / W B B.
+            string output = Play("1", "2", "3", "5", "4", "6", "8", "7", "9", "");
+
+            Assert.EndsWith("\n\n무승부입니다!\n\n", output);
+            Assert.DoesNotContain("이겼습니다", output);
+        }
+
         [Theory]
         [InlineData("1", "2", "3", "5", "4", "8")] // row 1-2-3 full as B W B; White takes column 2-5-8
         [InlineData("1", "3", "2", "5", "4", "7")] // row 1-2-3 full as B B W; White takes diagonal 3-5-7
