@@ -35,11 +35,14 @@ namespace SamMok
                 while (true)
                 {
                     Console.Write("\n말을 놓을 곳: ");
+                    // Input has ended, so no move can come: end the game.
+                    string line = Console.ReadLine();
+                    if (line == null) { return; }
                     try
                     {
                         // Input outside 1 to 9 or not a number throws and is swallowed, so the
                         // prompt repeats; an occupied cell also repeats it.
-                        pos = int.Parse(Console.ReadLine());
+                        pos = int.Parse(line);
                         if (board[pos - 1] == null)
                         {
                             break;
