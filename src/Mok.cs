@@ -7,16 +7,16 @@ namespace SamMok
         /// <summary>
         /// Defaults to Black, the first enum member, until set.
         /// </summary>
-        private Color Style;
+        private Color color;
         public enum Color { Black, White };
         public void SetColor(Color color)
         {
-            this.Style = color;
+            this.color = color;
         }
 
         public Color GetColor()
         {
-            return this.Style;
+            return this.color;
         }
 
     }
